@@ -75,13 +75,11 @@ namespace Bridge
             byte year, month, day, hour, minute, second;
             // unchecked only affects overflow checks in constant expressions here; the byte casts
             // of non-constant ints truncate either way unless the project enables checked
-            // arithmetic. Year keeps only its low 8 bits, so 2024 becomes 232 (2024 - 7*256); the
-            // engine gets the year modulo 256, not a two-digit year.
+            // arithmetic. Year is handed on as its two digits, so 2024 becomes 24.
             unchecked
             {
-                year = (byte)time.Year;
-                // Month, day, hour, minute and second always fit in a byte, so only the year loses
-                // information.
+                year = (byte)(time.Year % 100);
+                // Month, day, hour, minute and second always fit in a byte.
                 month = (byte)time.Month;
                 day = (byte)time.Day;
                 hour = (byte)time.Hour;
