@@ -142,15 +142,15 @@ namespace CMLogger2
 
         /// <summary>
         /// Closes the current file and opens the next free number. The current number now exists,
-        /// so the search moves past it. Returns ERROR when no file is open.
+        /// so the search moves past it. Returns ERROR when no file is open, and Start's result
+        /// when the next file can't be opened (logging has then stopped).
         /// </summary>
         public int FileChange()
         {
             if (m_bActive)
             {
                 Stop();
-                Start(m_nFileNumber);
-                return 0;
+                return Start(m_nFileNumber);
             }
 
             return (int)RESULT.ERROR;

@@ -240,8 +240,9 @@ namespace CMLogger2
 
         private void ToCs_Ev_FileChange()
         {
-            m_LoggingFile.FileChange();
-            labelLogFile.Text = m_LoggingFile.FileName;
+            int result = m_LoggingFile.FileChange();
+
+            labelLogFile.Text = (result == 0) ? m_LoggingFile.FileName : ((LoggingFile.RESULT)result).ToString();
         }
 
         private void ToCs_Ev_SetLogFileExt(string ext)

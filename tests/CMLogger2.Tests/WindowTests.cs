@@ -317,6 +317,10 @@ namespace CMLogger2.Tests
                 Get<Button>(form, "buttonLogStart").PerformClick();
                 LoggingFile.m_sFileExt = "LOG";
                 Assert.Equal("0000.TXT", Get<Label>(form, "labelLogFile").Text);
+
+                Directory.Delete(dir, true);
+                ToCs.FileChange();
+                Assert.Equal("ERROR_NOT_EXIST_DIRECTORY", Get<Label>(form, "labelLogFile").Text);
             });
         }
 
