@@ -73,20 +73,15 @@ namespace Bridge
         {
             // スクリプト　リアルタイムクロック
             byte year, month, day, hour, minute, second;
-            // unchecked only affects overflow checks in constant expressions here; the byte casts
-            // of non-constant ints truncate either way unless the project enables checked
-            // arithmetic. Year is handed on as its two digits, so 2024 becomes 24.
-            unchecked
-            {
-                year = (byte)(time.Year % 100);
-                // Month, day, hour, minute and second always fit in a byte.
-                month = (byte)time.Month;
-                day = (byte)time.Day;
-                hour = (byte)time.Hour;
-                minute = (byte)time.Minute;
-                second = (byte)time.Second;
-                Module1.Script_On1SRtcTimer(year, month, day, hour, minute, second);
-            }
+            // Year is handed on as its two digits, so 2024 becomes 24.
+            year = (byte)(time.Year % 100);
+            // Month, day, hour, minute and second always fit in a byte.
+            month = (byte)time.Month;
+            day = (byte)time.Day;
+            hour = (byte)time.Hour;
+            minute = (byte)time.Minute;
+            second = (byte)time.Second;
+            Module1.Script_On1SRtcTimer(year, month, day, hour, minute, second);
         }
 
         public static void ScriptOnCyclic()
@@ -102,12 +97,12 @@ namespace Bridge
         }
 
         /// <summary>
-        /// signal takes an EX_SIGNAL mask and lavel takes LEVEL_ON or LEVEL_OFF.
+        /// signal takes an EX_SIGNAL mask and level takes LEVEL_ON or LEVEL_OFF.
         /// </summary>
-        public static void OnSetSignalLevel(uint signal, uint lavel)
+        public static void OnSetSignalLevel(uint signal, uint level)
         {
             // 外部信号 H/L レベル変更
-            Module1.ExternalSignal_SetSignalLevel(signal, lavel);
+            Module1.ExternalSignal_SetSignalLevel(signal, level);
         }
     }
 
@@ -137,7 +132,7 @@ namespace Bridge
                 sendRequestByteHandler = (SEND_BYTE)Delegate.Remove(sendRequestByteHandler, value);
             }
         }
-        protected static void raise_Ev_SendRequestByte(byte value0)
+        protected static void raise_Ev_SendRequestByte(byte c)
         {
             // Copying the field to a local before the null test keeps a concurrent remove from
             // nulling it between the test and the call. Every raise method and public forwarder
@@ -145,7 +140,7 @@ namespace Bridge
             SEND_BYTE handler = sendRequestByteHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(c);
             }
         }
 
@@ -179,12 +174,12 @@ namespace Bridge
                 blockLoggingHandler = (BLOCK_LOGGING)Delegate.Remove(blockLoggingHandler, value);
             }
         }
-        protected static void raise_Ev_BlockLogging(byte[] value0)
+        protected static void raise_Ev_BlockLogging(byte[] blk)
         {
             BLOCK_LOGGING handler = blockLoggingHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(blk);
             }
         }
 
@@ -201,7 +196,7 @@ namespace Bridge
             byte[] array = new byte[unchecked((int)length)];
             for (uint i = 0U; i < length; i++)
             {
-                array[unchecked((int)i)] = *s;
+                array[i] = *s;
                 s++;
             }
             BLOCK_LOGGING handler = blockLoggingHandler;
@@ -227,12 +222,12 @@ namespace Bridge
                 statusMessageHandler = (STATUS_MESSAGE)Delegate.Remove(statusMessageHandler, value);
             }
         }
-        protected static void raise_Ev_StatusMessage(string value0)
+        protected static void raise_Ev_StatusMessage(string status)
         {
             STATUS_MESSAGE handler = statusMessageHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(status);
             }
         }
 
@@ -264,12 +259,12 @@ namespace Bridge
                 updateEngineStateHandler = (UPDATE_ENGINE_STATE)Delegate.Remove(updateEngineStateHandler, value);
             }
         }
-        protected static void raise_Ev_UpdateEngineState([MarshalAs(UnmanagedType.U1)] bool value0)
+        protected static void raise_Ev_UpdateEngineState([MarshalAs(UnmanagedType.U1)] bool busy)
         {
             UPDATE_ENGINE_STATE handler = updateEngineStateHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(busy);
             }
         }
 
@@ -297,12 +292,12 @@ namespace Bridge
                 rtsControlHandler = (RTS_CONTROL)Delegate.Remove(rtsControlHandler, value);
             }
         }
-        protected static void raise_Ev_RtsControl([MarshalAs(UnmanagedType.U1)] bool value0)
+        protected static void raise_Ev_RtsControl([MarshalAs(UnmanagedType.U1)] bool rts)
         {
             RTS_CONTROL handler = rtsControlHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(rts);
             }
         }
 
@@ -332,12 +327,12 @@ namespace Bridge
                 changeStopBitsHandler = (CHANGE_STOP_BITS)Delegate.Remove(changeStopBitsHandler, value);
             }
         }
-        protected static void raise_Ev_ChangeStopBits(int value0)
+        protected static void raise_Ev_ChangeStopBits(int n)
         {
             CHANGE_STOP_BITS handler = changeStopBitsHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(n);
             }
         }
 
@@ -401,12 +396,12 @@ namespace Bridge
                 setLogFileExtHandler = (SET_LOG_FILE_EXT)Delegate.Remove(setLogFileExtHandler, value);
             }
         }
-        protected static void raise_Ev_SetLogFileExt(string value0)
+        protected static void raise_Ev_SetLogFileExt(string ext)
         {
             SET_LOG_FILE_EXT handler = setLogFileExtHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(ext);
             }
         }
 
@@ -442,12 +437,12 @@ namespace Bridge
                 receivedByteViewHandler = (RECEIVED_BYTE_VIEW)Delegate.Remove(receivedByteViewHandler, value);
             }
         }
-        protected static void raise_Ev_ReceivedByteView(int value0)
+        protected static void raise_Ev_ReceivedByteView(int c)
         {
             RECEIVED_BYTE_VIEW handler = receivedByteViewHandler;
             if (handler != null)
             {
-                handler(value0);
+                handler(c);
             }
         }
 
