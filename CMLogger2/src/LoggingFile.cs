@@ -60,23 +60,21 @@ namespace CMLogger2
         }
 
         /// <summary>
-        /// Bytes are dropped while no file is open. The return value is always 0.
+        /// Bytes are dropped while no file is open. The return value is always SUCCESS.
         /// </summary>
         public int OnReceiveByte(int c)
         {
             if (m_bActive)
             {
-                byte b = (byte)c;
-
-                m_File.WriteByte(b);
+                m_File.WriteByte((byte)c);
             }
 
-            return 0;
+            return (int)RESULT.SUCCESS;
         }
 
         /// <summary>
         /// The search for a free name starts at startNumber. Calling this while a file is already
-        /// open does nothing and returns 0.
+        /// open does nothing and returns SUCCESS.
         /// </summary>
         public int Start(int startNumber = 0)
         {
@@ -98,7 +96,7 @@ namespace CMLogger2
                 m_bActive = true;
             }
 
-            return 0;
+            return (int)RESULT.SUCCESS;
         }
 
         public int Stop()
@@ -110,7 +108,7 @@ namespace CMLogger2
                 m_bActive = false;
             }
 
-            return 0;
+            return (int)RESULT.SUCCESS;
         }
 
         private String GetNextFileName(int startNumber = 0)

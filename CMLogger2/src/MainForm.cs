@@ -129,7 +129,7 @@ namespace CMLogger2
 
             int result = m_LoggingFile.Start();
 
-            labelLogFile.Text = (result == 0) ? m_LoggingFile.FileName : ((LoggingFile.RESULT)result).ToString();
+            labelLogFile.Text = (result == (int)LoggingFile.RESULT.SUCCESS) ? m_LoggingFile.FileName : ((LoggingFile.RESULT)result).ToString();
         }
 
         private void buttonLogStop_Click(object sender, EventArgs e)
@@ -242,7 +242,7 @@ namespace CMLogger2
         {
             int result = m_LoggingFile.FileChange();
 
-            labelLogFile.Text = (result == 0) ? m_LoggingFile.FileName : ((LoggingFile.RESULT)result).ToString();
+            labelLogFile.Text = (result == (int)LoggingFile.RESULT.SUCCESS) ? m_LoggingFile.FileName : ((LoggingFile.RESULT)result).ToString();
         }
 
         private void ToCs_Ev_SetLogFileExt(string ext)
