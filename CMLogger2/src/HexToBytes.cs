@@ -20,17 +20,17 @@ namespace CMLogger2
             List<byte> byte_list = new List<byte>();
             PHASE phase = PHASE.IDLE;
 
-            string sTemp = "";
+            string sDigits = "";
             byte byteCode;
             byte byteFirst = 0;
 
             foreach (char ch in source)
             {
-                // Digits build up in sTemp until a byte is complete or a non-hex character ends
+                // Digits build up in sDigits until a byte is complete or a non-hex character ends
                 // the group.
-                sTemp += ch.ToString();
+                sDigits += ch.ToString();
 
-                if (byte.TryParse(sTemp, NumberStyles.HexNumber, null, out byteCode) == true)
+                if (byte.TryParse(sDigits, NumberStyles.HexNumber, null, out byteCode) == true)
                 {
                     switch (phase)
                     {
@@ -43,7 +43,7 @@ namespace CMLogger2
                         // byte.
                         case PHASE.FIRST:
                             byte_list.Add(byteCode);
-                            sTemp = "";
+                            sDigits = "";
                             phase = PHASE.IDLE;
                             break;
                     }
@@ -56,7 +56,7 @@ namespace CMLogger2
                         byte_list.Add(byteFirst);
                     }
 
-                    sTemp = "";
+                    sDigits = "";
                     phase = PHASE.IDLE;
                 }
             }

@@ -71,20 +71,20 @@ namespace CMLogger2
         private int AddData(int c)
         {
             string str;
-            int np = 3 + (m_DataCount * 3);
-            int np2 = 51 + m_DataCount;
+            int nHexColumn = 3 + (m_DataCount * 3);
+            int nCharColumn = 51 + m_DataCount;
 
             str = c.ToString("X2");
-            memcpy(m_StringBuffer, np, str, 2);
+            memcpy(m_StringBuffer, nHexColumn, str, 2);
 
             // Control characters are shown as '.' so the text column keeps its width.
             if (char.IsControl((char)c) == false)
             {
-                m_StringBuffer[np2] = (char)c;
+                m_StringBuffer[nCharColumn] = (char)c;
             }
             else
             {
-                m_StringBuffer[np2] = '.';
+                m_StringBuffer[nCharColumn] = '.';
             }
 
             // The line is rebuilt for every byte. After the first byte, the earlier, shorter copy
