@@ -127,8 +127,11 @@ namespace CMLogger2
             Properties.Settings.Default.LogfilePath = textBoxLogFolder.Text;
             m_LoggingFile.DirectoryName = textBoxLogFolder.Text;
 
-            int result = m_LoggingFile.Start();
+            ShowLogFileResult(m_LoggingFile.Start());
+        }
 
+        private void ShowLogFileResult(int result)
+        {
             labelLogFile.Text = (result == (int)LoggingFile.RESULT.SUCCESS) ? m_LoggingFile.FileName : ((LoggingFile.RESULT)result).ToString();
         }
 
@@ -240,9 +243,7 @@ namespace CMLogger2
 
         private void ToCs_Ev_FileChange()
         {
-            int result = m_LoggingFile.FileChange();
-
-            labelLogFile.Text = (result == (int)LoggingFile.RESULT.SUCCESS) ? m_LoggingFile.FileName : ((LoggingFile.RESULT)result).ToString();
+            ShowLogFileResult(m_LoggingFile.FileChange());
         }
 
         private void ToCs_Ev_SetLogFileExt(string ext)
