@@ -262,10 +262,10 @@ namespace CMLogger2
             // 
             // labelLogFile
             // 
-            this.labelLogFile.AutoSize = true;
+            this.labelLogFile.AutoEllipsis = true;
             this.labelLogFile.Location = new System.Drawing.Point(350, 101);
             this.labelLogFile.Name = "labelLogFile";
-            this.labelLogFile.Size = new System.Drawing.Size(0, 12);
+            this.labelLogFile.Size = new System.Drawing.Size(90, 12);
             this.labelLogFile.TabIndex = 18;
             this.labelLogFile.Text = "";
             // 
